@@ -1,0 +1,19 @@
+using System.Windows.Controls;
+
+namespace TalviRen.Revit.FramingExtensions4D.Classes.Library.View
+{
+    /// <summary>
+    /// Interaction logic for MultiSelectItemsWithCombobox.xaml
+    /// </summary>
+    public partial class MultiSelectItemsWithCombobox : UserControl
+    {
+        /// <summary>
+        /// Builds the control from its XAML layout; it has no logic of its own here.
+        /// </summary>
+        public MultiSelectItemsWithCombobox()
+        {
+            // Named elements in the XAML stay null until this call has run.
+            InitializeComponent();
+        }
+    }
+}

@@ -1,0 +1,24 @@
+using TalviRen.CommonControls.UI.TreeConfiguration.Classes;
+using TalviRen.Revit.FramingExtensions4D.Classes.Utils;
+using TalviRen.Wpf.Extensions.EventsHandlers.WeakAction;
+
+namespace TalviRen.Revit.FramingExtensions4D.Forms.SmartDetails.VM.Tabs
+{
+    /// <summary>
+    /// Tab for line-based vertical side faces whose preview image follows the current UI language.
+    /// </summary>
+    public class LineVerticalSideFacesTab : MouseMoveChangeImageTabBase
+    {
+        #region Constructors
+        public LineVerticalSideFacesTab(WeakAction<TreeViewTabProviderWithAddRemove> addTabAction, WeakAction<TreeViewTabProviderWithAddRemove> removeTabAction, 
+                                        WeakFunc<bool> canAddTab, WeakFunc<bool> canRemoveTab) : base(addTabAction, removeTabAction, canAddTab, canRemoveTab)
+        {
+            // The tag names this tab kind and must stay distinct from the other tab tags.
+            TAG           = "LineVerticalSideFacesTab";
+            // The image file name is localized first, then appended to the pack path of the tabs
+            // image folder.
+            TabInnerImage = "pack://application:,,,/TalviRen.Revit.FramingExtensions4D;component\\Forms\\SmartDetails\\Resources\\Images\\Tabs\\" + LocalizedFileNameProvider.GetLocalizedFileName("LineBasedVerticalSideFaces_Tab1_2D_X.png");
+        }
+        #endregion 
+    }
+}
