@@ -1,6 +1,5 @@
 using TalviRen.WorkshopDrawings.TextNote;
 using TalviRen.WorkshopDrawings.TextNote.TextNoteFormula;
-using TalviRen.GeometryAnalyzer.Structures;
 
 namespace TalviRen.Revit.FramingDimensioning.BusinessLogic.Model.Rule
 {

@@ -1,0 +1,9 @@
+namespace TalviRen.WorkshopDrawings.Assembly.Log
+{
+    public enum ReportItemType
+    {
+        Error,
+        Warning,
+        Info
+    }
+}

@@ -1,0 +1,6 @@
+namespace TalviRen.WorkshopDrawings.TextNote
+{
+    public class TextNoteGeneralSettings
+    {
+    }
+}

@@ -1,0 +1,5 @@
+namespace TalviRen.Wpf.Styles;
+
+public class DarkTheme : IThemeResources
+{
+}

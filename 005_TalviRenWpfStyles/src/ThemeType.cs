@@ -1,0 +1,7 @@
+namespace TalviRen.Wpf.Styles;
+
+public enum ThemeType
+{
+    Light,
+    Dark
+}

@@ -1,0 +1,8 @@
+namespace TalviRen.Wpf.Styles;
+
+/// <summary>
+/// Created only so that this assembly is loaded.
+/// </summary>
+public class WpfStylesPreload
+{
+}

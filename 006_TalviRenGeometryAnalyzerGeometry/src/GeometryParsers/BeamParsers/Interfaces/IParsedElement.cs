@@ -1,0 +1,5 @@
+namespace TalviRen.GeometryAnalyzer.GeometryParsers.BeamParsers.Interfaces;
+
+public interface IParsedElement
+{
+}

@@ -1,0 +1,5 @@
+namespace TalviRen.GeometryAnalyzer.Models;
+
+public class CutInfo
+{
+}
