@@ -1,0 +1,6 @@
+namespace TalviRen.HelpWindow.ToolTipModlessWindow
+{
+    public class HelpItem
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace TalviRen.Microsoft.Xaml.Behaviors.Media
+{
+    public class PlaySoundAction
+    {
+    }
+}

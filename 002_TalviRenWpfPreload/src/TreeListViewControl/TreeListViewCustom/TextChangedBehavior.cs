@@ -1,0 +1,6 @@
+namespace TalviRen.TreeListViewControl.TreeListViewCustom
+{
+    public class TextChangedBehavior
+    {
+    }
+}
