@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using Autodesk.Revit.DB;
-using TalviRen.Revit.FramingDimensioning.BusinessLogic.Factories;
 using TalviRen.Revit.FramingDimensioning.BusinessLogic.Factories.Helpers;
 using TalviRen.Revit.FramingExtensions4D.Classes.WorkShop.SmartTags;
 

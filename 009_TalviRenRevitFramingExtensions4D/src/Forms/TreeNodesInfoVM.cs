@@ -1,11 +1,8 @@
-using TalviRen.Repository.Interfaces;
 using TalviRen.Revit.FramingExtensions4D.Classes.DataClasses;
 using TalviRen.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig;
 using TalviRen.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig.ViewModel;
-using TalviRen.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig.ViewModel.DoorWindow;
 using TalviRen.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig.ViewModel.Noggings;
 using TalviRen.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig.ViewModel.Openings;
-using TalviRen.Revit.FramingExtensions4D.Classes.Mark;
 using TalviRen.Revit.FramingExtensions4D.Classes.Structure;
 using TalviRen.Revit.FramingExtensions4D.Classes.Utils;
 using TalviRen.Revit.FramingExtensions4D.Forms.RP;

@@ -1,6 +1,5 @@
 using System.Windows.Input;
 using System.Xml.Serialization;
-using TalviRen.Revit.FramingExtensions4D.Forms.PartConfiguration.View;
 using TalviRen.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.F;
 using TalviRen.Wpf.Extensions.Base;
 using TalviRen.Wpf.Extensions.EventsHandlers.WeakAction;
@@ -28,6 +27,15 @@ public class MouseMoveChangeImageTabBase : TreeViewTabProviderWithAddRemove
         : base(addTabAction, removeTabAction)
     {
        
+    }
+
+    public MouseMoveChangeImageTabBase(
+      WeakAction<TreeViewTabProviderWithAddRemove> addTabAction,
+      WeakAction<TreeViewTabProviderWithAddRemove> removeTabAction,
+      WeakFunc<bool> canAddTab,
+      WeakFunc<bool> canRemoveTab)
+        : base(addTabAction, removeTabAction, canAddTab, canRemoveTab)
+    {
     }
 
     public int SelectedTypeTabIndex { get; set; }

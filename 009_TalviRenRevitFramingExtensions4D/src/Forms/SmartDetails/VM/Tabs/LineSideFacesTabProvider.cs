@@ -2,6 +2,7 @@ using System.Windows;
 using TalviRen.CommonControls.UI.TreeConfiguration.Classes;
 using TalviRen.Revit.FramingExtensions4D.Classes.Utils;
 using TalviRen.Wpf.Extensions.EventsHandlers.WeakAction;
+using TalviRen.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs;
 using Ac.Mui;
 
 namespace TalviRen.Revit.FramingExtensions4D.Forms.SmartDetails.VM.Tabs

@@ -1,6 +1,7 @@
 using TalviRen.CommonControls.UI.TreeConfiguration.Classes;
 using TalviRen.Revit.FramingExtensions4D.Classes.Utils;
 using TalviRen.Wpf.Extensions.EventsHandlers.WeakAction;
+using TalviRen.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs;
 
 namespace TalviRen.Revit.FramingExtensions4D.Forms.SmartDetails.VM.Tabs
 {

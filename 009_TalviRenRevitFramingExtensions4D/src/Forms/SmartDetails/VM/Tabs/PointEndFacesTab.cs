@@ -5,6 +5,7 @@ namespace TalviRen.Revit.FramingExtensions4D.Forms.SmartDetails.VM.Tabs
     using TalviRen.CommonControls.UI.TreeConfiguration.Classes;
     using TalviRen.Revit.FramingExtensions4D.Classes.Utils;
     using TalviRen.Wpf.Extensions.EventsHandlers.WeakAction;
+    using TalviRen.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs;
 
     /// <summary>
     /// Tab for end-face settings; add, remove and the can-add/can-remove checks are passed to the
