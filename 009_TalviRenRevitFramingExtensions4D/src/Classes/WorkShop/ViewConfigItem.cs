@@ -50,7 +50,10 @@ public class ViewConfigItem
                     }
                 }
                 else
-                    view.SetViewName(viewNamePrefix + name);
+                {
+                    // A name that another view holds throws; the check below reports it.
+                    try { view.SetViewName(viewNamePrefix + name); } catch { }
+                }
 
                 // Checked against the requested name, so a numbered fallback still returns false
                 // and is logged.
