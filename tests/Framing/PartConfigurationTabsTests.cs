@@ -14,16 +14,9 @@ using Xunit;
 
 namespace Tests.Framing;
 
-public class PartConfigurationTabsTests : IDisposable
+public class PartConfigurationTabsTests : GlobalStateReset
 {
     private const string Images = "pack://application:,,,/TalviRen.Revit.FramingExtensions4D;component\\Forms\\PartConfiguration\\Resources\\";
-
-    public void Dispose()
-    {
-        GLOBAL_STATE.FRAME_HOST_TYPE = E_FrameHostType.WALL;
-        GLOBAL_STATE.STRUCTURAL_MATERIAL_TYPE = StructuralMaterialType.Wood;
-        ConfigAppDomain.SetDesiredLanguage("en");
-    }
 
     [Fact]
     public void HoveringAnOptionShowsItsPictures()

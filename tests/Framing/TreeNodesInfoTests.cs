@@ -12,16 +12,9 @@ using Xunit;
 
 namespace Tests.Framing;
 
-public class TreeNodesInfoTests : IDisposable
+public class TreeNodesInfoTests : GlobalStateReset
 {
     private const string Tree = "pack://application:,,,/TalviRen.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\";
-
-    public void Dispose()
-    {
-        GLOBAL_STATE.FRAME_HOST_TYPE = E_FrameHostType.WALL;
-        GLOBAL_STATE.STRUCTURAL_MATERIAL_TYPE = StructuralMaterialType.Wood;
-        GLOBAL_SETTINGS.OPEN_ALL_TREE = false;
-    }
 
     private static string Icon(TreeNodeInfoVM node) => node.ResourceImage.Replace(Tree, "");
 

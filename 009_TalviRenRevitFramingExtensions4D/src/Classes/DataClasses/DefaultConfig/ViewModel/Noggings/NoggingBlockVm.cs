@@ -1,4 +1,3 @@
-using TalviRen.Revit.FramingExtensions4D.Classes.Structure;
 using TalviRen.Revit.FramingExtensions4D.Forms.RP;
 
 namespace TalviRen.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig.ViewModel.Noggings;
@@ -6,16 +5,8 @@ namespace TalviRen.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig.V
 /// <summary>
 /// One row of nogging blocks, told apart by their index like the nogging rows.
 /// </summary>
-public class NoggingBlockVm : IRuleParameterExtendedProvider
+public class NoggingBlockVm : RuleParameterExtendedProviderBase
 {
-    public string TAG { get; set; }
-
-    public string GroupName { get; set; }
-
-    public StudType StudsType { get; set; }
-
-    public string DisplayName { get; set; }
-
     public int Index { get; set; }
 
     public string GetIndexString()

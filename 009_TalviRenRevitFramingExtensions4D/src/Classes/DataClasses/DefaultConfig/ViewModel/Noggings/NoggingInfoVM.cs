@@ -1,4 +1,3 @@
-using TalviRen.Revit.FramingExtensions4D.Classes.Structure;
 using TalviRen.Revit.FramingExtensions4D.Forms.RP;
 
 namespace TalviRen.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig.ViewModel.Noggings;
@@ -6,17 +5,9 @@ namespace TalviRen.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig.V
 /// <summary>
 /// One row of noggings; a host may have several, told apart by their index.
 /// </summary>
-public class NoggingInfoVM : IRuleParameterExtendedProvider
+public class NoggingInfoVM : RuleParameterExtendedProviderBase
 {
     private static readonly string[] RomanNumbers = { "I", "II", "III", "IV", "V", "VI", "VII", "VIII", "IX", "X" };
-
-    public string TAG { get; set; }
-
-    public string GroupName { get; set; }
-
-    public StudType StudsType { get; set; }
-
-    public string DisplayName { get; set; }
 
     public int Index { get; set; }
 

@@ -1,4 +1,3 @@
-using TalviRen.Revit.FramingExtensions4D.Classes.Structure;
 using TalviRen.Revit.FramingExtensions4D.Forms.RP;
 
 namespace TalviRen.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig.ViewModel.Openings;
@@ -7,15 +6,7 @@ namespace TalviRen.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig.V
 /// A row of an opening shown over two tabs: some of its parameter values are lists of the rows
 /// of the second tab.
 /// </summary>
-public class DoubleTabOpeningRuleParameterProviderBase : IRuleParameterExtendedProvider
+public class DoubleTabOpeningRuleParameterProviderBase : RuleParameterExtendedProviderBase
 {
-    public string TAG { get; set; }
-
-    public string GroupName { get; set; }
-
-    public StudType StudsType { get; set; }
-
-    public string DisplayName { get; set; }
-
     public List<RuleParameterExtended> RuleParameters { get; set; } = new List<RuleParameterExtended>();
 }
