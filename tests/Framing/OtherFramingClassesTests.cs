@@ -6,7 +6,6 @@ using TalviRen.Revit.FramingExtensions4D.Classes.WorkShop;
 using TalviRen.Revit.FramingExtensions4D.Forms.AssemblyErrorReport;
 using TalviRen.WorkshopDrawings.Assembly.Log;
 using Xunit;
-using View = Autodesk.Revit.DB.View;
 
 namespace Tests.Framing;
 
