@@ -3,16 +3,14 @@ using TalviRen.Wpf.Extensions.ObservableCollections;
 namespace TalviRen.CommonControls.UI.TreeConfiguration.Classes;
 
 /// <summary>
-/// The model of a settings window: the settings it edits and the nodes of its tree, in order.
+/// The model of a settings window: the nodes of its tree, in order. The settings it edits are kept
+/// by the window that derives from it.
 /// </summary>
 public class TreeWindowVM
 {
     public TreeWindowVM(object settings)
     {
-        Settings = settings;
     }
-
-    public object Settings { get; }
 
     public ObservableCollectionEx<TreeViewNodeProvider> TreeNodes { get; } = new ObservableCollectionEx<TreeViewNodeProvider>();
 }
