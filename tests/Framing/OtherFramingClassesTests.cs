@@ -25,13 +25,13 @@ public class OtherFramingClassesTests
         Assert.Empty(AssemblyErrorLoger.Entries);
 
         Assert.False(new ViewConfigItem().SetViewName(view, "Plan", "A-", true));
-        Assert.Equal("A-Plan2", view.Name);
+        Assert.Equal("A-Plan 1", view.Name);
         var entry = Assert.Single(AssemblyErrorLoger.Entries);
         Assert.Equal((ReportItemType.Error, "The view name \"A-Plan\" could not be set."), (entry.Type, entry.Message));
         Assert.Same(view, entry.View);
 
         Assert.False(new ViewConfigItem().SetViewName(view, "Plan1", "A-", false, false));
-        Assert.Equal("A-Plan2", view.Name);
+        Assert.Equal("A-Plan 1", view.Name);
         Assert.Single(AssemblyErrorLoger.Entries);
 
         Assert.False(new ViewConfigItem().SetViewName(view, "Plan", "A-"));
@@ -39,7 +39,7 @@ public class OtherFramingClassesTests
 
         Assert.True(new ViewConfigItem().SetViewName(null, "Plan"));
         Assert.True(new ViewConfigItem().SetViewName(view, " ", ""));
-        Assert.Equal("A-Plan2", view.Name);
+        Assert.Equal("A-Plan 1", view.Name);
     }
 
     [Fact]

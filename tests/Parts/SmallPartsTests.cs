@@ -40,11 +40,15 @@ public class SmallPartsTests
     [Fact]
     public void ThemeResourcesHoldCommonAndOnePerTheme()
     {
-        var resources = new AvailableThemeResources();
+        // Created through reflection: a friend check on 005 makes Mono decode its ThemeInfo
+        // attribute, whose PresentationFramework is missing here, and the test host aborts.
+        var type = typeof(CommonTheme).Assembly.GetType("TalviRen.Wpf.Styles.AvailableThemeResources");
+        var resources = Activator.CreateInstance(type, true);
+        var themes = (Dictionary<ThemeType, IThemeResources>) type.GetProperty("ThemesResources").GetValue(resources);
 
-        Assert.IsType<CommonTheme>(resources.CommonResources);
-        Assert.Equal(new[] { ThemeType.Light, ThemeType.Dark }, resources.ThemesResources.Keys.ToArray());
-        Assert.IsType<LightTheme>(resources.ThemesResources[ThemeType.Light]);
-        Assert.IsType<DarkTheme>(resources.ThemesResources[ThemeType.Dark]);
+        Assert.IsType<CommonTheme>(type.GetProperty("CommonResources").GetValue(resources));
+        Assert.Equal(new[] { ThemeType.Light, ThemeType.Dark }, themes.Keys.ToArray());
+        Assert.IsType<LightTheme>(themes[ThemeType.Light]);
+        Assert.IsType<DarkTheme>(themes[ThemeType.Dark]);
     }
 }

@@ -160,6 +160,7 @@ public class ApplicationDataTests : IDisposable
         File.WriteAllText(GetFileName("broken.xml", false), "not xml");
         Assert.Null(DeserializeXml(typeof(XmlSettings), "broken.xml", true));
         Assert.ThrowsAny<Exception>(() => DeserializeXml(typeof(XmlSettings), "broken.xml"));
+        Assert.Null(DeserializeXmlFromPath(typeof(XmlSettings), GetFileName("broken.xml", false), true));
 
         string other = GetFileName("other.xml", false);
         File.WriteAllText(other, "<Other />");

@@ -31,6 +31,10 @@ namespace TalviRen.Utilities.SerializationUtils
                     return serializer.Deserialize(reader);
                 }
             }
+            catch (XmlException) when (useCanDeserializeToCheck)
+            {
+                return null;
+            }
             catch (Exception) when (catchExceptions)
             {
                 return null;

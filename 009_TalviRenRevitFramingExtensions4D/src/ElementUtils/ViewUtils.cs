@@ -5,11 +5,17 @@ namespace TalviRen.ElementUtils;
 public static class ViewUtils
 {
     /// <summary>
-    /// Throws when another view of the document has the name.
+    /// A name that another view of the document holds is not set: the view keeps the name it had.
     /// </summary>
     public static void SetViewName(this View view, string name)
     {
-        view.Name = name;
+        try
+        {
+            view.Name = name;
+        }
+        catch (ArgumentException)
+        {
+        }
     }
 
     public static string GetViewName(this View view)

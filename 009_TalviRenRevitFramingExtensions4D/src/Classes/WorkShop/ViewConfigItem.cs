@@ -50,10 +50,7 @@ public class ViewConfigItem
                     }
                 }
                 else
-                {
-                    // A name that another view holds throws; the check below reports it.
-                    try { view.SetViewName(viewNamePrefix + name); } catch { }
-                }
+                    view.SetViewName(viewNamePrefix + name);
 
                 // Checked against the requested name, so a numbered fallback still returns false
                 // and is logged.
