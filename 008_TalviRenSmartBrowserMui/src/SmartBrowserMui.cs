@@ -20,13 +20,13 @@ namespace TalviRen.SmartBrowser.Mui
         }
 
         /// <summary>
-        /// NoInlining is needed because inlining would make GetCallingAssembly report the wrong
-        /// assembly for the lookup.
+        /// NoInlining keeps GetExecutingAssembly resolving to this assembly, so lookups use its
+        /// resources even when called from elsewhere.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static String GetString(String name, Object[]? arguments)
         {
-            return Ac.Mui.Localization.GetString(Assembly.GetCallingAssembly(), name, arguments);
+            return Ac.Mui.Localization.GetString(Assembly.GetExecutingAssembly(), name, arguments);
         }
 
         public static void SetControlsText(Control container)

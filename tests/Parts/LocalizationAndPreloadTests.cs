@@ -34,12 +34,14 @@ public class LocalizationAndPreloadTests
     [Fact]
     public void StringsComeFromTheRightAssembly()
     {
-        // The part's own strings hold no "greeting": the caller's table is not read for it.
+        // The part's own strings hold no "greeting": the caller's table is not read for it, by
+        // either overload, and the formatting one formats the name itself.
         Assert.Equal("fallback", SmartBrowserMui.GetString("greeting", "fallback"));
         Assert.Equal("", SmartBrowserMui.GetString("greeting"));
 
-        Assert.Equal("Hello World, 2", SmartBrowserMui.GetString("greeting", new object[] { "World", 2 }));
-        Assert.Equal("Hello {0}, {1}", SmartBrowserMui.GetString("greeting", (object[])null));
+        Assert.Equal("greeting", SmartBrowserMui.GetString("greeting", new object[] { "World", 2 }));
+        Assert.Equal("greeting World", SmartBrowserMui.GetString("greeting {0}", new object[] { "World" }));
+        Assert.Equal("greeting {0}", SmartBrowserMui.GetString("greeting {0}", (object[])null));
     }
 
     [Fact]

@@ -657,7 +657,7 @@ namespace TalviRen.Utilities.AppDomainUtils
                     return null;
                 }
             }
-            catch (Exception)
+            catch (Exception) when (catchExceptions)
             {
                 return null;
             }

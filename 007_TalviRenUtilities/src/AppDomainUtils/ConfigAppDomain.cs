@@ -233,9 +233,9 @@ namespace TalviRen.Utilities.AppDomainUtils
             try
             {
                 string helpUrl = GetHelpUrl();
-                // GetHelpUrl returns "" rather than null when the key is missing, so an empty link
-                // is still passed on.
-                if (helpUrl != null)
+                // GetHelpUrl returns "" rather than null when the key is missing, and no link is
+                // opened then.
+                if (!string.IsNullOrEmpty(helpUrl))
                 {
                     HttpLinkLauncher.OpenLink(helpUrl);
                 }

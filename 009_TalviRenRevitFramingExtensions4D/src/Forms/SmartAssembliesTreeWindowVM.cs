@@ -40,7 +40,7 @@ public class SmartAssembliesTreeWindowVM : TreeWindowVM
         }
 
 
-        _sas.VisibilityMainElement.PropertyChanged += _sas.VisibilityMainElement.SettingsChangeed;
+        _sas.VisibilityMainElement.PropertyChanged += SettingsChangeed;
         _sas.VisibilityMainElement.PropertyChanged += _sas.VisibilityMainElement.SettingsChangeed;
 
         _sas.MainElementSplitOnEquality.PropertyChanged += SettingsChangeed;

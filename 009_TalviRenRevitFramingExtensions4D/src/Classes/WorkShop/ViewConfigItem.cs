@@ -9,8 +9,8 @@ namespace TalviRen.Revit.FramingExtensions4D.Classes.WorkShop;
 public class ViewConfigItem
 {
     /// <summary>
-    /// Returns true when the view is null, the combined name is blank, or any exception escapes;
-    /// false only when the view's final name differs from prefix + name.
+    /// Returns true when the view is null or the combined name is blank; false when the view's
+    /// final name differs from prefix + name, or when an exception escapes.
     /// </summary>
     public bool SetViewName(View view, string name, string viewNamePrefix = "",
         bool tryToSetOtherNameIfFailedToSetPassedOne = false, bool addErrorsToLog = true)
@@ -63,7 +63,7 @@ public class ViewConfigItem
                 }
             }
         }
-        catch { }
+        catch { return false; }
         return true;
     }
 }
