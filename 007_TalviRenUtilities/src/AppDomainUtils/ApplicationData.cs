@@ -53,18 +53,17 @@ namespace TalviRen.Utilities.AppDomainUtils
         public static string GetApplicationDataAndToolFolder()
         {
             //get the folder of the application data...
-            var folder0 = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
-            var folder1 = Resources.ApplicationData_ProductF47; //string default value
-            var folder2 = Resources.ApplicationData_SubProductF47; //string default value
+            var applicationDataFolder = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
+            var defaultProductFolder = Resources.ApplicationData_ProductF47; //string default value
+            var defaultSubProductFolder = Resources.ApplicationData_SubProductF47; //string default value
             
-            var folder31 = ConfigAppDomain.GetValue("ApplicationData_ProductF47", folder1);
-            var folder32 = ConfigAppDomain.GetValue("ApplicationData_SubProductF47", folder2);
+            var productFolder = ConfigAppDomain.GetValue("ApplicationData_ProductF47", defaultProductFolder);
+            var subProductFolder = ConfigAppDomain.GetValue("ApplicationData_SubProductF47", defaultSubProductFolder);
 
-            folder32 = ConfigAppDomain.GetValue("ApplicationData_SubProductF47_HACK", folder32);
+            subProductFolder = ConfigAppDomain.GetValue("ApplicationData_SubProductF47_HACK", subProductFolder);
 
-            string currentFolder = System.IO.Path.Combine(folder31, folder32);
-            folder0 = System.IO.Path.Combine(folder0, currentFolder);
-            return folder0;
+            string currentFolder = System.IO.Path.Combine(productFolder, subProductFolder);
+            return System.IO.Path.Combine(applicationDataFolder, currentFolder);
         }
 
         /// <summary>
@@ -89,13 +88,12 @@ namespace TalviRen.Utilities.AppDomainUtils
         public static string GetApplicationDataAndToolFolder(string toolName, bool createIfNotExist = false)
         {
             //get the folder of the application data...
-            var folder0 = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
-            var folder1 = Resources.ApplicationData_ProductF47; //string default value
-            var folder31 = ConfigAppDomain.GetValue("ApplicationData_ProductF47", folder1);
-            var folder32 = toolName;
+            var applicationDataFolder = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
+            var defaultProductFolder = Resources.ApplicationData_ProductF47; //string default value
+            var productFolder = ConfigAppDomain.GetValue("ApplicationData_ProductF47", defaultProductFolder);
 
-            string currentFolder = System.IO.Path.Combine(folder31, folder32);
-            var folder = System.IO.Path.Combine(folder0, currentFolder);
+            string currentFolder = System.IO.Path.Combine(productFolder, toolName);
+            var folder = System.IO.Path.Combine(applicationDataFolder, currentFolder);
             if (createIfNotExist && !InputOutputUtilities.DirectoryExists(folder))
             {
                 InputOutputUtilities.CreateDirectory(folder);
@@ -105,18 +103,17 @@ namespace TalviRen.Utilities.AppDomainUtils
 
         public static string GetApplicationDataAndToolFolder(string t4rName, string toolWithVersionName)
         {
-            string folder0 = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
-            return System.IO.Path.Combine(folder0, t4rName, toolWithVersionName);
+            string applicationDataFolder = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
+            return System.IO.Path.Combine(applicationDataFolder, t4rName, toolWithVersionName);
         }
 
         public static string GetApplicationData()
         {
             //get the folder of the application data...
-            var folder0 = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
-            var folder1 = Resources.ApplicationData_ProductF47; //string default value
-            var folder31 = ConfigAppDomain.GetValue("ApplicationData_ProductF47", folder1);
-            string currentFolder = System.IO.Path.Combine(folder0, folder31);
-            return currentFolder;
+            var applicationDataFolder = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
+            var defaultProductFolder = Resources.ApplicationData_ProductF47; //string default value
+            var productFolder = ConfigAppDomain.GetValue("ApplicationData_ProductF47", defaultProductFolder);
+            return System.IO.Path.Combine(applicationDataFolder, productFolder);
         }
 
         /// <summary>
@@ -129,23 +126,23 @@ namespace TalviRen.Utilities.AppDomainUtils
             FileName = StringUtils.PrepareFileName(FileName);
 
             //get the folder of the application data...
-            var folder0 = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
-            var folder1 = Resources.ApplicationData_ProductF47; //string default value
-            var folder2 = Resources.ApplicationData_SubProductF47; //string default value
+            var applicationDataFolder = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
+            var defaultProductFolder = Resources.ApplicationData_ProductF47; //string default value
+            var defaultSubProductFolder = Resources.ApplicationData_SubProductF47; //string default value
             
-            var folder31 = ConfigAppDomain.GetValue("ApplicationData_ProductF47", folder1);
-            var folder32 = ConfigAppDomain.GetValue("ApplicationData_SubProductF47", folder2);
+            var productFolder = ConfigAppDomain.GetValue("ApplicationData_ProductF47", defaultProductFolder);
+            var subProductFolder = ConfigAppDomain.GetValue("ApplicationData_SubProductF47", defaultSubProductFolder);
 
             // These products read a separate static subfolder key. The _HACK key is still applied
             // after it, so _HACK wins.
             if (ConfigAppDomain.IsWoodFramingCltOrSmartDocumentation())
             {
-                folder32 = ConfigAppDomain.GetValue("ApplicationData_SubProductF47StaticFolder", folder2);
+                subProductFolder = ConfigAppDomain.GetValue("ApplicationData_SubProductF47StaticFolder", defaultSubProductFolder);
             }
 
-            folder32 = ConfigAppDomain.GetValue("ApplicationData_SubProductF47_HACK", folder32);
+            subProductFolder = ConfigAppDomain.GetValue("ApplicationData_SubProductF47_HACK", subProductFolder);
 
-            string currentFolder = System.IO.Path.Combine(folder31, folder32);
+            string currentFolder = System.IO.Path.Combine(productFolder, subProductFolder);
             string pathFolderFile = System.IO.Path.Combine(currentFolder, FileName);
 
             string fileName = System.IO.Path.GetFileName(pathFolderFile); //with extension
@@ -154,18 +151,18 @@ namespace TalviRen.Utilities.AppDomainUtils
             // become part of it.
             currentFolder = System.IO.Path.GetDirectoryName(pathFolderFile);
 
-            var folder = System.IO.Path.Combine(folder0, currentFolder);
+            var folder = System.IO.Path.Combine(applicationDataFolder, currentFolder);
             if (!System.IO.Directory.Exists(folder))
             {
                 // Each folder level is created in turn, starting from ApplicationData.
                 String[] folders = currentFolder.Split('\\');
-                string ff = folder0;
+                string levelFolder = applicationDataFolder;
                 foreach (string folderItem in folders)
                 {
-                    ff = System.IO.Path.Combine(ff, folderItem);
-                    if (!System.IO.Directory.Exists(ff))
+                    levelFolder = System.IO.Path.Combine(levelFolder, folderItem);
+                    if (!System.IO.Directory.Exists(levelFolder))
                     {
-                        System.IO.Directory.CreateDirectory(ff);
+                        System.IO.Directory.CreateDirectory(levelFolder);
                     }
                 }
             }
@@ -224,18 +221,18 @@ namespace TalviRen.Utilities.AppDomainUtils
         public static string GetFileNameInUserLocal(string Folder, string FileName,FileExistsAction fileExistsAction)
         {
             //get the folder of the application data...
-            var folder0 = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData);
-            var folder = System.IO.Path.Combine(folder0, Folder);
+            var localApplicationDataFolder = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData);
+            var folder = System.IO.Path.Combine(localApplicationDataFolder, Folder);
             if (!System.IO.Directory.Exists(folder))
             {
                 String[] folders = Folder.Split('\\');
-                string ff = folder0;
+                string levelFolder = localApplicationDataFolder;
                 for (int i = 0; i < folders.Length; i++)
                 {
-                    ff = ff + "\\" + folders[i];
-                    if (!System.IO.Directory.Exists(ff))
+                    levelFolder = levelFolder + "\\" + folders[i];
+                    if (!System.IO.Directory.Exists(levelFolder))
                     {
-                        System.IO.Directory.CreateDirectory(ff);
+                        System.IO.Directory.CreateDirectory(levelFolder);
                     }
                 }
             }
@@ -262,13 +259,13 @@ namespace TalviRen.Utilities.AppDomainUtils
             if (!System.IO.Directory.Exists(folder))
             {
                 String[] folders = System.IO.Path.GetDirectoryName(FileName).Split('\\');
-                string ff = Folder;
+                string levelFolder = Folder;
                 for (int i = 0; i < folders.Length; i++)
                 {
-                    ff = ff + "\\" + folders[i];
-                    if (!System.IO.Directory.Exists(ff))
+                    levelFolder = levelFolder + "\\" + folders[i];
+                    if (!System.IO.Directory.Exists(levelFolder))
                     {
-                        System.IO.Directory.CreateDirectory(ff);
+                        System.IO.Directory.CreateDirectory(levelFolder);
                     }
                 }
             }
@@ -316,8 +313,8 @@ namespace TalviRen.Utilities.AppDomainUtils
 
         public static string GetToolNameFolderName()
         {
-            var folder1 = Resources.ApplicationData_ProductF47; //string default value
-            return ConfigAppDomain.GetValue("ApplicationData_ProductF47", folder1);
+            var defaultProductFolder = Resources.ApplicationData_ProductF47; //string default value
+            return ConfigAppDomain.GetValue("ApplicationData_ProductF47", defaultProductFolder);
         }
 
         /// <summary>
@@ -329,13 +326,13 @@ namespace TalviRen.Utilities.AppDomainUtils
             if (!System.IO.Directory.Exists(folder))
             {
                 String[] folders = FolderName.Split('\\');
-                string ff = Folder;
+                string levelFolder = Folder;
                 for (int i = 0; i < folders.Length; i++)
                 {
-                    ff = ff + "\\" + folders[i];
-                    if (!System.IO.Directory.Exists(ff))
+                    levelFolder = levelFolder + "\\" + folders[i];
+                    if (!System.IO.Directory.Exists(levelFolder))
                     {
-                        System.IO.Directory.CreateDirectory(ff);
+                        System.IO.Directory.CreateDirectory(levelFolder);
                     }
                 }
             }
@@ -348,20 +345,20 @@ namespace TalviRen.Utilities.AppDomainUtils
         public static string GetFileNameInToolsFolder(string FileName, FileExistsAction fileExistsAction)
         {
             //get the folder of the application data...
-            var folder0 = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
-            var folder1 = Resources.ApplicationData_ProductF47; //string default value
-            var folder31 =  ConfigAppDomain.GetValue("ApplicationData_ProductF47", folder1);
-            var folder = System.IO.Path.Combine(folder0, folder31);
+            var applicationDataFolder = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
+            var defaultProductFolder = Resources.ApplicationData_ProductF47; //string default value
+            var productFolder =  ConfigAppDomain.GetValue("ApplicationData_ProductF47", defaultProductFolder);
+            var folder = System.IO.Path.Combine(applicationDataFolder, productFolder);
             if (!System.IO.Directory.Exists(folder))
             {
-                String[] folders = folder31.Split('\\');
-                string ff = folder0;
+                String[] folders = productFolder.Split('\\');
+                string levelFolder = applicationDataFolder;
                 for (int i = 0; i < folders.Length; i++)
                 {
-                    ff = ff + "\\" + folders[i];
-                    if (!System.IO.Directory.Exists(ff))
+                    levelFolder = levelFolder + "\\" + folders[i];
+                    if (!System.IO.Directory.Exists(levelFolder))
                     {
-                        System.IO.Directory.CreateDirectory(ff);
+                        System.IO.Directory.CreateDirectory(levelFolder);
                     }
                 }
             }
@@ -422,27 +419,27 @@ namespace TalviRen.Utilities.AppDomainUtils
         public static void SerializeXml(Object oSerializationObject, string sFileName, string productFolder, string subProductFolder)
         {
             
-            string newSpsiliteFileName = System.IO.Path.Combine(productFolder, subProductFolder);
+            string productSubFolder = System.IO.Path.Combine(productFolder, subProductFolder);
 
             //// get the folder of the application data...
-            string iSolatedFolder = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
-            string folderPath2 = System.IO.Path.Combine(iSolatedFolder, newSpsiliteFileName);
+            string applicationDataFolder = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
+            string folderPath = System.IO.Path.Combine(applicationDataFolder, productSubFolder);
 
-            if (!System.IO.Directory.Exists(folderPath2))
+            if (!System.IO.Directory.Exists(folderPath))
             {
-                String[] folders = newSpsiliteFileName.Split('\\');
-                string ff = iSolatedFolder;
+                String[] folders = productSubFolder.Split('\\');
+                string levelFolder = applicationDataFolder;
                 for (int i = 0; i < folders.Length; i++)
                 {
-                    ff = ff + "\\" + folders[i];
-                    if (!System.IO.Directory.Exists(ff))
+                    levelFolder = levelFolder + "\\" + folders[i];
+                    if (!System.IO.Directory.Exists(levelFolder))
                     {
-                        System.IO.Directory.CreateDirectory(ff);
+                        System.IO.Directory.CreateDirectory(levelFolder);
                     }
                 }
             }
 
-            string path = GetFullPath(folderPath2, sFileName, FileExistsAction.Delete);
+            string path = GetFullPath(folderPath, sFileName, FileExistsAction.Delete);
             
             Serializer.SerializeXml(oSerializationObject, path);
         }
@@ -472,10 +469,10 @@ namespace TalviRen.Utilities.AppDomainUtils
         public static Object DeserializeXml(Type oSerializationClass, string sFileName, string productFolder, string subProductFolder)
         {
             //// get the folder of the application data...
-            string iSolatedFolder = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
-            string newSpsiliteFileName = System.IO.Path.Combine(productFolder, subProductFolder);
+            string applicationDataFolder = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
+            string productSubFolder = System.IO.Path.Combine(productFolder, subProductFolder);
 
-            string path = GetFullPath(System.IO.Path.Combine(iSolatedFolder, newSpsiliteFileName), sFileName, FileExistsAction.None);
+            string path = GetFullPath(System.IO.Path.Combine(applicationDataFolder, productSubFolder), sFileName, FileExistsAction.None);
 
             if (System.IO.File.Exists(path))
             {
@@ -490,10 +487,10 @@ namespace TalviRen.Utilities.AppDomainUtils
         public static string GetFilePath(string sFileName, string productFolder, string subProductFolder)
         {
             //// get the folder of the application data...
-            string iSolatedFolder = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
-            string newSpsiliteFileName = System.IO.Path.Combine(productFolder, subProductFolder);
+            string applicationDataFolder = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
+            string productSubFolder = System.IO.Path.Combine(productFolder, subProductFolder);
             
-            return GetFullPath(System.IO.Path.Combine(iSolatedFolder, newSpsiliteFileName), sFileName, FileExistsAction.None);
+            return GetFullPath(System.IO.Path.Combine(applicationDataFolder, productSubFolder), sFileName, FileExistsAction.None);
         }
 
         /// <summary>
@@ -551,13 +548,13 @@ namespace TalviRen.Utilities.AppDomainUtils
         public static bool CheckWritePermissionsInApplicationDataFolder()
         {
             //get the folder of the application data...
-            var folder0 = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
+            var applicationDataFolder = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
 
             // Uses the resource defaults directly and ignores the AppDomain overrides used
             // elsewhere.
-            var folder1 = System.IO.Path.Combine(Resources.ApplicationData_ProductF47, Resources.ApplicationData_SubProductF47);
+            var defaultProductSubFolder = System.IO.Path.Combine(Resources.ApplicationData_ProductF47, Resources.ApplicationData_SubProductF47);
 
-            string currentFolder = System.IO.Path.Combine(folder0, folder1);
+            string currentFolder = System.IO.Path.Combine(applicationDataFolder, defaultProductSubFolder);
           
             string path1 = currentFolder + "\\test_Permissions.txt";
             
@@ -584,7 +581,7 @@ namespace TalviRen.Utilities.AppDomainUtils
             }
             else
             {
-                path1 = folder0 + "\\test_Permissions.txt";
+                path1 = applicationDataFolder + "\\test_Permissions.txt";
                 try
                 {
                     using (FileStream stream = new FileStream(path1, FileMode.Create))
