@@ -53,12 +53,12 @@ public class SmartAssembliesTreeWindowVM : TreeWindowVM
 
 
         // Runs after the subscriptions so that the closing refresh sees the full tree.
-        TestInit();
+        InitTreeNodes();
 
 
     }
 
-    private void TestInit()
+    private void InitTreeNodes()
     {
         #region MainDimention
 

@@ -658,48 +658,48 @@ namespace TalviRen.Revit.FramingExtensions4D.Forms
             // the only host that switches the folder to Roof.
             if (ft != FrameHostType.WallFrame/*Floor or Roof*/)
             {
-                string st = "Floor";
+                string hostName = "Floor";
                 if (ft == FrameHostType.RoofFrame)
-                    st = "Roof";
+                    hostName = "Roof";
 
                 // Example: a floor uses Tree\Floor_Flooring\Common_Settings.png, and a roof uses
                 // Tree\Roof_Flooring\Common_Settings.png.
-                SidingInfo.CommonSettings.ResourceImage = "pack://application:,,,/TalviRen.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + st + "_Flooring\\Common_Settings.png";
+                SidingInfo.CommonSettings.ResourceImage = "pack://application:,,,/TalviRen.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostName + "_Flooring\\Common_Settings.png";
                 SidingInfo.CommonSettings.PreviewResourceImage = "FlooringWallFrame";
                 //Wall Framing
-                SidingInfo.WallFraming.ResourceImage = "pack://application:,,,/TalviRen.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + st + "_Flooring\\Wall_Framing.png";
+                SidingInfo.WallFraming.ResourceImage = "pack://application:,,,/TalviRen.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostName + "_Flooring\\Wall_Framing.png";
                 //Window Framing
-                SidingInfo.WindowFraming.ResourceImage = "pack://application:,,,/TalviRen.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + st + "_Flooring\\Window_Framing.png";
+                SidingInfo.WindowFraming.ResourceImage = "pack://application:,,,/TalviRen.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostName + "_Flooring\\Window_Framing.png";
                 SidingInfo.WindowFraming.PreviewResourceImage = "LogOpeningFrame";
                 //Door Framing
-                SidingInfo.DoorFraming.ResourceImage = "pack://application:,,,/TalviRen.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + st + "_Flooring\\Door_Framing.png";
+                SidingInfo.DoorFraming.ResourceImage = "pack://application:,,,/TalviRen.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostName + "_Flooring\\Door_Framing.png";
                 SidingInfo.DoorFraming.PreviewResourceImage = "LogOpeningFrame";
                 //Opening Framing
-                SidingInfo.OpeningFraming.ResourceImage = "pack://application:,,,/TalviRen.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + st + "_Flooring\\Opening_Framing.png";
+                SidingInfo.OpeningFraming.ResourceImage = "pack://application:,,,/TalviRen.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostName + "_Flooring\\Opening_Framing.png";
                 SidingInfo.OpeningFraming.PreviewResourceImage = "LogOpeningFrame";
                 //Stud Connections
-                SidingInfo.LConnection.ResourceImage = "pack://application:,,,/TalviRen.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + st + "_Flooring\\L_Connections.png";
+                SidingInfo.LConnection.ResourceImage = "pack://application:,,,/TalviRen.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostName + "_Flooring\\L_Connections.png";
                 //T-Connection
-                SidingInfo.TConnection.ResourceImage = "pack://application:,,,/TalviRen.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + st + "_Flooring\\T_Connections.png";
+                SidingInfo.TConnection.ResourceImage = "pack://application:,,,/TalviRen.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostName + "_Flooring\\T_Connections.png";
                 //Free End Connection
-                SidingInfo.FConnection.ResourceImage = "pack://application:,,,/TalviRen.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + st + "_Flooring\\Free_End_Connection.png";
+                SidingInfo.FConnection.ResourceImage = "pack://application:,,,/TalviRen.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostName + "_Flooring\\Free_End_Connection.png";
                 //V-Connection
-                SidingInfo.VConnection.ResourceImage = "pack://application:,,,/TalviRen.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + st + "_Flooring\\V_Connections.png";
+                SidingInfo.VConnection.ResourceImage = "pack://application:,,,/TalviRen.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostName + "_Flooring\\V_Connections.png";
                 //Ridge
-                SidingInfo.Ridge.ResourceImage = "pack://application:,,,/TalviRen.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + st + "_Flooring\\Ridge.png";
+                SidingInfo.Ridge.ResourceImage = "pack://application:,,,/TalviRen.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostName + "_Flooring\\Ridge.png";
                 //NonAlternating
                 SidingInfo.Nogging.PreviewResourceImage = "LogOpeningFrame";
                 // Both nogging nodes reuse the flooring common-settings icon.
-                SidingInfo.Nogging.ResourceImage = "pack://application:,,,/TalviRen.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + st + "_Flooring\\Common_Settings.png";
+                SidingInfo.Nogging.ResourceImage = "pack://application:,,,/TalviRen.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostName + "_Flooring\\Common_Settings.png";
                 //NonAlternating
                 SidingInfo.Nogging2.PreviewResourceImage = "LogOpeningFrame";
-                SidingInfo.Nogging2.ResourceImage = "pack://application:,,,/TalviRen.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + st + "_Flooring\\Common_Settings.png";
+                SidingInfo.Nogging2.ResourceImage = "pack://application:,,,/TalviRen.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostName + "_Flooring\\Common_Settings.png";
                 //Vertical Noging
                 SidingInfo.VerticalNogging.PreviewResourceImage = "LogOpeningFrame";
-                SidingInfo.VerticalNogging.ResourceImage = "pack://application:,,,/TalviRen.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + st + "_Flooring\\FLFlooring.png";
+                SidingInfo.VerticalNogging.ResourceImage = "pack://application:,,,/TalviRen.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostName + "_Flooring\\FLFlooring.png";
                 // This is a literal caption, not a localized string.
                 SidingInfo.Nogging2.DisplayName = "Flooring";
-                SidingInfo.Brace.ResourceImage = "pack://application:,,,/TalviRen.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + st + "_Flooring\\Bracing.png";
+                SidingInfo.Brace.ResourceImage = "pack://application:,,,/TalviRen.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostName + "_Flooring\\Bracing.png";
 
                 SidingInfo.CommonSettings.PreviewResourceImage = "FlooringWallFrame";
                 SidingInfo.WallFraming.IsVisible = true;
@@ -719,9 +719,9 @@ namespace TalviRen.Revit.FramingExtensions4D.Forms
                 SidingInfo.Nogging.DisplayName = FramingLocalizationUtils.GetString("glocalCaptionTransverseFlooring", "");
                 // The additional-element and cut-opening icons come from the plain FloorFrame or
                 // RoofFrame folder, not from the _Flooring folder.
-                SidingInfo.VerAdditionalElements.ResourceImage = "pack://application:,,,/TalviRen.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + st + "Frame\\AddVer.png";
-                SidingInfo.HorAdditionalElements.ResourceImage = "pack://application:,,,/TalviRen.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + st + "Frame\\AddHor.png";
-                SidingInfo.CutOpenings.ResourceImage = "pack://application:,,,/TalviRen.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + st + "Frame\\CutOpenings.png";
+                SidingInfo.VerAdditionalElements.ResourceImage = "pack://application:,,,/TalviRen.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostName + "Frame\\AddVer.png";
+                SidingInfo.HorAdditionalElements.ResourceImage = "pack://application:,,,/TalviRen.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostName + "Frame\\AddHor.png";
+                SidingInfo.CutOpenings.ResourceImage = "pack://application:,,,/TalviRen.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostName + "Frame\\CutOpenings.png";
 
             }
             else
@@ -828,38 +828,38 @@ namespace TalviRen.Revit.FramingExtensions4D.Forms
             {
                 //In case of a floor or a roof images must be twitched
 
-                string st = "Floor";
+                string hostName = "Floor";
                 if (ft == FrameHostType.RoofFrame)
-                    st = "Roof";
+                    hostName = "Roof";
 
                 //Common Settings
-                BattenInfo.CommonSettings.ResourceImage = "pack://application:,,,/TalviRen.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + st + "_Batten\\Common_Settings.png";
+                BattenInfo.CommonSettings.ResourceImage = "pack://application:,,,/TalviRen.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostName + "_Batten\\Common_Settings.png";
                 //Wall Framing
-                BattenInfo.WallFraming.ResourceImage = "pack://application:,,,/TalviRen.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + st + "_Batten\\Wall_Framing.png";
+                BattenInfo.WallFraming.ResourceImage = "pack://application:,,,/TalviRen.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostName + "_Batten\\Wall_Framing.png";
                 //Window Framing
-                BattenInfo.WindowFraming.ResourceImage = "pack://application:,,,/TalviRen.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + st + "_Batten\\Window_Framing.png";
+                BattenInfo.WindowFraming.ResourceImage = "pack://application:,,,/TalviRen.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostName + "_Batten\\Window_Framing.png";
                 //Door Framing
-                BattenInfo.DoorFraming.ResourceImage = "pack://application:,,,/TalviRen.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + st + "_Batten\\Door_Framing.png";
+                BattenInfo.DoorFraming.ResourceImage = "pack://application:,,,/TalviRen.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostName + "_Batten\\Door_Framing.png";
                 //Opening Framing
-                BattenInfo.OpeningFraming.ResourceImage = "pack://application:,,,/TalviRen.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + st + "_Batten\\Opening_Framing.png";
+                BattenInfo.OpeningFraming.ResourceImage = "pack://application:,,,/TalviRen.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostName + "_Batten\\Opening_Framing.png";
                 //Stud Connections
-                BattenInfo.LConnection.ResourceImage = "pack://application:,,,/TalviRen.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + st + "_Batten\\L_Connections.png";
+                BattenInfo.LConnection.ResourceImage = "pack://application:,,,/TalviRen.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostName + "_Batten\\L_Connections.png";
                 //T-Connection
-                BattenInfo.TConnection.ResourceImage = "pack://application:,,,/TalviRen.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + st + "_Batten\\T_Connections.png";
+                BattenInfo.TConnection.ResourceImage = "pack://application:,,,/TalviRen.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostName + "_Batten\\T_Connections.png";
                 //Free End Connection
-                BattenInfo.FConnection.ResourceImage = "pack://application:,,,/TalviRen.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + st + "_Batten\\Free_End_Connection.png";
+                BattenInfo.FConnection.ResourceImage = "pack://application:,,,/TalviRen.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostName + "_Batten\\Free_End_Connection.png";
                 //V-Connection
-                BattenInfo.VConnection.ResourceImage = "pack://application:,,,/TalviRen.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + st + "_Batten\\V_Connections.png";
+                BattenInfo.VConnection.ResourceImage = "pack://application:,,,/TalviRen.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostName + "_Batten\\V_Connections.png";
                 //Ridge
-                BattenInfo.Ridge.ResourceImage = "pack://application:,,,/TalviRen.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + st + "_Batten\\Ridge.png";
+                BattenInfo.Ridge.ResourceImage = "pack://application:,,,/TalviRen.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostName + "_Batten\\Ridge.png";
                 //NonAlternating
-                BattenInfo.Nogging.ResourceImage = "pack://application:,,,/TalviRen.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + st + "_Batten\\Noging.png";
+                BattenInfo.Nogging.ResourceImage = "pack://application:,,,/TalviRen.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostName + "_Batten\\Noging.png";
                 //NonAlternating
-                BattenInfo.Nogging2.ResourceImage = "pack://application:,,,/TalviRen.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + st + "_Batten\\Noging.png";
+                BattenInfo.Nogging2.ResourceImage = "pack://application:,,,/TalviRen.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostName + "_Batten\\Noging.png";
                 //Vertical Noging
-                BattenInfo.VerticalNogging.ResourceImage = "pack://application:,,,/TalviRen.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + st + "Frame\\ContinuousNoging.png";
+                BattenInfo.VerticalNogging.ResourceImage = "pack://application:,,,/TalviRen.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostName + "Frame\\ContinuousNoging.png";
                 //Bracing
-                BattenInfo.Brace.ResourceImage = "pack://application:,,,/TalviRen.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + st + "_Batten\\Bracing.png";
+                BattenInfo.Brace.ResourceImage = "pack://application:,,,/TalviRen.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostName + "_Batten\\Bracing.png";
 
                 // These replace the "Roofing" caption and the shared previews set above, for
                 // floors and roofs only.
@@ -1390,10 +1390,10 @@ namespace TalviRen.Revit.FramingExtensions4D.Forms
                                         }
                                     default:
                                         {
-                                            foreach (var ene in treeTab.RuleParamProvider)
+                                            foreach (var provider in treeTab.RuleParamProvider)
                                             {
                                                 // User-set custom names are never overwritten.
-                                                if (ene.TAG == "CustomDisplayName")
+                                                if (provider.TAG == "CustomDisplayName")
                                                 {
                                                     //its ok...
                                                     continue;
@@ -1402,29 +1402,29 @@ namespace TalviRen.Revit.FramingExtensions4D.Forms
                                                 // These three providers keep their captions, but
                                                 // they still go through the nested sub-provider pass
                                                 // below.
-                                                if (ene.TAG != "CustomHeaderSill" && ene.TAG != "JoinedOpeningBottomTrimmer" && ene.TAG != "JoinedTrimmerCustomType")
+                                                if (provider.TAG != "CustomHeaderSill" && provider.TAG != "JoinedOpeningBottomTrimmer" && provider.TAG != "JoinedTrimmerCustomType")
                                                 {
                                                     //do not forget display names type stud name is not needed
-                                                    var displayName = GetTabName(this.Ct, ene.TAG, ene.GroupName, ene.StudsType, mt);
+                                                    var displayName = GetTabName(this.Ct, provider.TAG, provider.GroupName, provider.StudsType, mt);
 
-                                                    switch (ene)
+                                                    switch (provider)
                                                     {
                                                         case NoggingInfoVM noggingInfo:
                                                             {
                                                                 // Nogging rows get an index suffix after the base
                                                                 // name. The helper name says the first index gets no
                                                                 // numeral.
-                                                                ene.DisplayName = displayName + NoggingInfoVM.GetRomanNumberFromIndexSkipFirst(noggingInfo.Index);
+                                                                provider.DisplayName = displayName + NoggingInfoVM.GetRomanNumberFromIndexSkipFirst(noggingInfo.Index);
                                                                 break;
                                                             }
                                                         case NoggingBlockVm noggingBlock:
                                                             {
-                                                                ene.DisplayName = displayName + noggingBlock.GetIndexString();
+                                                                provider.DisplayName = displayName + noggingBlock.GetIndexString();
                                                                 break;
                                                             }
                                                         default:
                                                             {
-                                                                ene.DisplayName = displayName;
+                                                                provider.DisplayName = displayName;
                                                                 break;
                                                             }
                                                     }
@@ -1435,38 +1435,38 @@ namespace TalviRen.Revit.FramingExtensions4D.Forms
                                                 // children are renamed by the same rules, and a
                                                 // failure inside one provider does not stop the
                                                 // outer loop.
-                                                if (ene is DoubleTabOpeningRuleParameterProviderBase doubleTabProvider)
+                                                if (provider is DoubleTabOpeningRuleParameterProviderBase doubleTabProvider)
                                                 {
                                                     try
                                                     {
-                                                        foreach (var p in doubleTabProvider.RuleParameters)
+                                                        foreach (var ruleParameter in doubleTabProvider.RuleParameters)
                                                         {
-                                                            if (p.ValueObject is ObservableCollectionEx<IRuleParameterExtendedProvider> subProviders)
+                                                            if (ruleParameter.ValueObject is ObservableCollectionEx<IRuleParameterExtendedProvider> subProviders)
                                                             {
-                                                                foreach (var pk in subProviders)
+                                                                foreach (var subProvider in subProviders)
                                                                 {
                                                                     // Children skip only the custom header-sill and
                                                                     // custom display-name entries, a shorter list than
                                                                     // the top level uses.
-                                                                    if (pk != null && pk.TAG != "CustomHeaderSill" && pk.TAG != "CustomDisplayName")
+                                                                    if (subProvider != null && subProvider.TAG != "CustomHeaderSill" && subProvider.TAG != "CustomDisplayName")
                                                                     {
-                                                                        var subDisplayName = GetTabName(this.Ct, pk.TAG, pk.GroupName, pk.StudsType, mt);
+                                                                        var subDisplayName = GetTabName(this.Ct, subProvider.TAG, subProvider.GroupName, subProvider.StudsType, mt);
 
-                                                                        switch (pk)
+                                                                        switch (subProvider)
                                                                         {
                                                                             case NoggingInfoVM noggingInfo:
                                                                                 {
-                                                                                    pk.DisplayName = subDisplayName + NoggingInfoVM.GetRomanNumberFromIndexSkipFirst(noggingInfo.Index);
+                                                                                    subProvider.DisplayName = subDisplayName + NoggingInfoVM.GetRomanNumberFromIndexSkipFirst(noggingInfo.Index);
                                                                                     break;
                                                                                 }
                                                                             case NoggingBlockVm noggingBlock:
                                                                                 {
-                                                                                    pk.DisplayName = subDisplayName + noggingBlock.GetIndexString();
+                                                                                    subProvider.DisplayName = subDisplayName + noggingBlock.GetIndexString();
                                                                                     break;
                                                                                 }
                                                                             default:
                                                                                 {
-                                                                                    pk.DisplayName = subDisplayName;
+                                                                                    subProvider.DisplayName = subDisplayName;
                                                                                     break;
                                                                                 }
                                                                         }
@@ -1509,10 +1509,10 @@ namespace TalviRen.Revit.FramingExtensions4D.Forms
             {
                 if (st != StudType.INVALID)
                 {
-                    string ssf = StudTypeUtilities.GetEnumName(st, ct, mt, tabTag);
-                    if (!string.IsNullOrWhiteSpace(ssf))
+                    string studTypeName = StudTypeUtilities.GetEnumName(st, ct, mt, tabTag);
+                    if (!string.IsNullOrWhiteSpace(studTypeName))
                     {
-                        return ssf;
+                        return studTypeName;
                     }
                 }
             }

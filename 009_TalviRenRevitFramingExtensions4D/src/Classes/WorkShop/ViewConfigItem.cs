@@ -21,8 +21,8 @@ public class ViewConfigItem
             {
                 if (tryToSetOtherNameIfFailedToSetPassedOne)
                 {
-                    var name_ = name;
-                    var rootName = name_;
+                    var candidateName = name;
+                    var rootName = candidateName;
 
                     // Trailing digits are stripped so retries number from the base, e.g. "Section
                     // 3" gives root "Section ", tried as "Section 1", "Section 2".
@@ -33,19 +33,19 @@ public class ViewConfigItem
                     {
                         try
                         {
-                            view.SetViewName(viewNamePrefix + name_);
-                            if (view.GetViewName() == viewNamePrefix + name_)
+                            view.SetViewName(viewNamePrefix + candidateName);
+                            if (view.GetViewName() == viewNamePrefix + candidateName)
                                 break;
 
                             if (rootName[rootName.Length - 1] != ' ')
                                 rootName = rootName + " ";
-                            name_ = rootName + k;
+                            candidateName = rootName + k;
                         }
                         catch
                         {
                             // After an exception the next try appends k directly to the requested
                             // name, e.g. "Plan" becomes "Plan7", not "Plan 7".
-                            name_ = name + k;
+                            candidateName = name + k;
                         }
                     }
                 }
