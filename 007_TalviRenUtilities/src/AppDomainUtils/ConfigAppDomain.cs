@@ -19,7 +19,7 @@ namespace TalviRen.Utilities.AppDomainUtils
         /// </summary>
         public static string GetComponentLibaryPathToMetricOrImperial()
         {
-            return GetValue("PelreLiaRevitBidExtentionsF47.LibraryPathFull", "").ToString();
+            return GetValue("PelreLiaRevitBidExtentionsF47.LibraryPathFull", "");
         }
 
         public static void SetComponentLibaryPath(string path)
@@ -35,7 +35,7 @@ namespace TalviRen.Utilities.AppDomainUtils
 
         public static string GetComponentLibaryPath()
         {
-            return GetValue("PelreLiaRevitBidExtentionsF47.LibraryPath", "").ToString();
+            return GetValue("PelreLiaRevitBidExtentionsF47.LibraryPath", "");
         }
 
         public static void SetComponentLibaryPathDomain(string path)
@@ -53,7 +53,7 @@ namespace TalviRen.Utilities.AppDomainUtils
         {
             try
             {
-                return GetValue("TalviRen.Domain.LibraryPath", "").ToString();
+                return GetValue("TalviRen.Domain.LibraryPath", "");
             }
             catch
             {
@@ -64,7 +64,7 @@ namespace TalviRen.Utilities.AppDomainUtils
         {
             try
             {
-                return GetValue("Ac.Domain.DataFolderPath", "").ToString();
+                return GetValue("Ac.Domain.DataFolderPath", "");
             }
             catch
             {
@@ -184,7 +184,7 @@ namespace TalviRen.Utilities.AppDomainUtils
         }
         public static string GetComponentDisplayName()
         {
-           return GetValue("PelreLiaRevitBidExtentionsF47.ComponentDisplayName", "").ToString();
+           return GetValue("PelreLiaRevitBidExtentionsF47.ComponentDisplayName", "");
         }
 
         public static void SetActiveFunction( string value )
@@ -194,7 +194,7 @@ namespace TalviRen.Utilities.AppDomainUtils
 
         public static string GetActiveFunction()
         {
-            return GetValue("PelreLiaRevitBidExtentionsF47.ActiveFunction", "").ToString();
+            return GetValue("PelreLiaRevitBidExtentionsF47.ActiveFunction", "");
         }
  
         #region static values get/set
@@ -204,7 +204,7 @@ namespace TalviRen.Utilities.AppDomainUtils
         /// </summary>
         public static string GetComponentName()
         {
-            return GetValue("PelreLiaRevitBidExtentionsF47.ComponentName", "tools4revit").ToString();
+            return GetValue("PelreLiaRevitBidExtentionsF47.ComponentName", "tools4revit");
         }
 
         public static void SetDisplayVersion(string displayVersion)
@@ -214,7 +214,7 @@ namespace TalviRen.Utilities.AppDomainUtils
 
         public static string GetDisplayVersion()
         {
-            return GetValue("PelreLiaRevitBidExtentionsF47.DisplayVersion", "").ToString();
+            return GetValue("PelreLiaRevitBidExtentionsF47.DisplayVersion", "");
         }
 
         public static void SetComponentProgramDataForlder(string programDataForlder)
@@ -224,7 +224,7 @@ namespace TalviRen.Utilities.AppDomainUtils
 
         public static string GetComponentProgramDataForlder()
         {
-            return GetValue("PelreLiaRevitBidExtentionsF47.ProgramDataForlder", "").ToString();
+            return GetValue("PelreLiaRevitBidExtentionsF47.ProgramDataForlder", "");
         }
 
 

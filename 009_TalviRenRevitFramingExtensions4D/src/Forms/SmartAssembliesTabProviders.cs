@@ -39,9 +39,7 @@ public class DimensionPriorityTabProvider : TreeViewTabProviderBase
 				if (item != null)
 				{
 
-					var type = item.Item;
-
-					switch (type)
+					switch (item.Item)
 					{
 						// Both hosted element kinds share one image.
 						case DimensionableItemType.HostedElement:

@@ -60,9 +60,7 @@ public class OriginalTypeInfoNotFoundInCurrentProject
     public bool IsEqaulTo(SerializedType commonTypeInfo)
     {
 
-        // The cast to object makes this a reference null check, skipping any == operator
-        // SerializedType may define.
-        return (object)commonTypeInfo != null &&
+        return commonTypeInfo != null &&
                commonTypeInfo.TypeName == TypeName &&
                commonTypeInfo.TypeFamilyName == TypeFamilyName &&
                commonTypeInfo.TypeUID == TypeUID;

@@ -52,7 +52,7 @@ namespace TalviRen.Revit.FramingExtensions4D.Forms.SmartDetails.VM.Tabs
                                                                                          (f.Elem is FamilySymbol && (f.Elem as FamilySymbol).Family?.FamilyPlacementType == FamilyPlacementType.CurveBased)))
                                                           .ToList();
 
-            return validTypes.ToList();             
+            return validTypes;             
         }
 
         private List<ElementAndIdAndName> GetPointBasedTypes(SelectCategory selectedCategory)
@@ -75,7 +75,7 @@ namespace TalviRen.Revit.FramingExtensions4D.Forms.SmartDetails.VM.Tabs
                                                          .Concat(validTypes.Where(filter))
                                                          .ToList();
 
-            return validTypes.ToList(); 
+            return validTypes; 
         }
 
         /// <summary>

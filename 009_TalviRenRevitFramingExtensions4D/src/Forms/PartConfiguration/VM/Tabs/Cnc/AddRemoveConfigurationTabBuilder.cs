@@ -29,10 +29,7 @@ public class AddRemoveConfigurationTabBuilder
 
     public static AddRemoveConfigurationTabBuilder InitNew()
     {
-        var self = new AddRemoveConfigurationTabBuilder();
-      
-
-        return self;
+        return new AddRemoveConfigurationTabBuilder();
     }
     
     public AddRemoveConfigurationTabBuilder SetTagName(string tagName)
